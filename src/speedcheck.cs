@@ -1,0 +1,31 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class speedcheck : MonoBehaviour
+{
+
+	public Vector3 previous;
+
+	public float velocity;
+
+	public speedcheck()
+	{
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		// Distance moved since the last frame, per second. The first frame measures from previous,
+		// which starts at zero.
+		velocity = (transform.position - previous).magnitude / Time.deltaTime;
+		previous = transform.position;
+	}
+
+	public virtual void Main()
+	{
+	}
+}
