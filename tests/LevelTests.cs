@@ -105,16 +105,17 @@ public class LevelTests
     public void WheelMeshesFollowTheirCollidersAndLeaveSkidMarks()
     {
         Play play = new Play("level1");
-        WheelCollider wheel = Wheel("FrontLeftWheel");
+        WheelCollider wheel = Wheel("BackLeftWheel");
         wheel.rpm = 50f;
-        wheel.steerAngle = 0f;
+        wheel.steerAngle = 20f;
         wheel.groundHit = new WheelHit { sidewaysSlip = 2.5f, point = new Vector3(1f, 0f, 2f) };
         play.Run("frames 2");
-        Transform mesh = GameObject.Find("FrontLeftMesh").transform;
+        Transform mesh = GameObject.Find("BackLeftMesh").transform;
         Assert.Equal(0.5f, mesh.position.y, 4);
-        Assert.Equal(Quaternion.Euler(50f * 6f / 30f, 20f * 0f, 0f).x, mesh.rotation.x, 4);
+        Quaternion turned = Quaternion.Euler(50f * 6f / 30f, 20f, 0f);
+        Assert.Equal(new[] { turned.x, turned.y, turned.z }, new[] { mesh.rotation.x, mesh.rotation.y, mesh.rotation.z }, (a, b) => System.Math.Abs(a - b) < 1e-5f);
         Assert.Equal(2, GameObject.scene.FindAll(o => o.name == "skidMark(Clone)").Count);
-        play.Run("move FrontLeftWheel -1 3 1.5", "frames 1");
+        play.Run("move BackLeftWheel -1 3 -1.5", "frames 1");
         Assert.Equal(2.8f, mesh.position.y, 4);
     }
 

@@ -1,6 +1,12 @@
 using UnityEngine;
 using Xunit;
 
+/// <summary>Nothing in the game calls MainMenu.levels(); this caller's OnGUI draws it.</summary>
+class LevelsCaller : MonoBehaviour
+{
+    public void OnGUI() => Play.Get<MainMenu>("MainMenu").levels();
+}
+
 /// <summary>The menus, played from the console.</summary>
 public class MenuTests
 {
@@ -18,12 +24,6 @@ public class MenuTests
         Assert.Contains("main page", play.Run("click 760 400", "screen"));
         Assert.Equal("quit\n", play.Run("hold escape", "click 500 400"));
         Assert.Contains("load levelMenu (7)", new Play("MainMenu").Run("click 640 400"));
-    }
-
-    /// <summary>Nothing in the game calls levels(); a caller's OnGUI draws it with page1 set.</summary>
-    class LevelsCaller : MonoBehaviour
-    {
-        public void OnGUI() => Play.Get<MainMenu>("MainMenu").levels();
     }
 
     [Fact]

@@ -53,6 +53,10 @@ public class RuleTests
         Play play = new Play("live_manue");
         play.Run("click 1000 500");
         Assert.Equal("2\nlock\n", play.Run("click 320 270"));
+        play = new Play("MainMenu");
+        Play.Get<MainMenu>("MainMenu").page1 = true;
+        new GameObject("caller").AddComponent<LevelsCaller>();
+        Assert.Equal("load levelMenu (7)\n", play.Run("click 640 400"));
     }
 
     [Theory]
