@@ -41,7 +41,7 @@ public class Player
     {
         foreach ((FieldInfo field, object value) in startValues)
         {
-            bool collection = value is ICollection && !(value is Array);
+            bool collection = value is IEnumerable && !(value is string) && !(value is Array);
             field.SetValue(null, collection ? Activator.CreateInstance(value.GetType()) : value is Array array ? Array.CreateInstance(array.GetType().GetElementType(), 0) : value);
         }
     }

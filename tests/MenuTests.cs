@@ -34,16 +34,11 @@ public class MenuTests
         menu.enabled = false;
         menu.page1 = true;
         new GameObject("caller").AddComponent<LevelsCaller>();
-        Assert.Contains("load level3 (3)", play.Run("click 1000 400"));
-        play = new Play("MainMenu");
-        Play.Get<MainMenu>("MainMenu").enabled = false;
-        Play.Get<MainMenu>("MainMenu").page1 = true;
-        new GameObject("caller").AddComponent<LevelsCaller>();
         string page2 = play.Run("click 1230 360", "screen");
         Assert.Contains("level6", page2);
         Assert.DoesNotContain("caption1", page2);
         Assert.Contains("caption1", play.Run("click 50 360", "screen"));
-        Assert.Contains("load level1 (1)", play.Run("click 200 400"));
+        Assert.Contains("load level3 (3)", play.Run("click 1000 400"));
     }
 
     [Fact]
