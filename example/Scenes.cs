@@ -85,10 +85,12 @@ public static class Scenes
         wood_collision fail = cargo.AddComponent<wood_collision>();
         fail.FailMenu = Art("fail page");
         fail.FailGui = Skin("FailGui", "fail menu", "fail retry");
-        Add("ground").tag = "ground";
-        GameObject.Find("ground").AddComponent<Collider>();
-        Add("car", 20f, 1f, 0f).tag = "Car";
-        GameObject.Find("car").AddComponent<Collider>();
+        GameObject ground = Add("ground");
+        ground.tag = "ground";
+        ground.AddComponent<Collider>();
+        GameObject car = Add("car", 20f, 1f, 0f);
+        car.tag = "Car";
+        car.AddComponent<Collider>();
         Add(scene, 0f, 0f, 100f);
         Add("timer").AddComponent<Timer1>();
         ShowOnlyOneWaterObject water = Add("water", 0f, 0f, 50f).AddComponent<ShowOnlyOneWaterObject>();

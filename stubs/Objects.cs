@@ -149,9 +149,9 @@ namespace UnityEngine
         {
             hit = default(RaycastHit);
             if (origin.y < 0f || direction.y >= 0f) return false;
-            float distance = origin.y / -direction.y * direction.magnitude;
-            if (distance > maxDistance) return false;
-            hit.point = origin + direction * (origin.y / -direction.y);
+            float along = origin.y / -direction.y;
+            if (along * direction.magnitude > maxDistance) return false;
+            hit.point = origin + direction * along;
             return true;
         }
     }
