@@ -342,8 +342,8 @@ public class live_manue : MonoBehaviour {
 		 
 		 
 		
-		 // Only the "sound off" button is drawn. It restarts the AudioSource clip and sets IsSound
-		 // true.
+		 // The "sound on" button pauses the AudioSource clip and sets IsSound false; the "sound off"
+		 // button restarts it and sets IsSound true.
 		 if (!IsSound)
 		 {
 		    if( GUI.Button(soundpos, "", soundoff))
@@ -352,6 +352,12 @@ public class live_manue : MonoBehaviour {
 			     GetComponent<AudioSource>().Play();
 			     GetComponent<AudioSource>().PlayOneShot(onbuttonclick);
 		    }
+		 }
+		 else if( GUI.Button(soundpos, "", soundon))
+		 {
+		    	 IsSound=false;
+			     GetComponent<AudioSource>().Pause();
+			     GetComponent<AudioSource>().PlayOneShot(onbuttonclick);
 		 }
     	
     }

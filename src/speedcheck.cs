@@ -15,12 +15,13 @@ public class speedcheck : MonoBehaviour
 
 	public virtual void Start()
 	{
+		previous = transform.position;
 	}
 
 	public virtual void Update()
 	{
-		// Distance moved since the last frame, per second. The first frame measures from previous,
-		// which starts at zero.
+		// Distance moved since the last frame, per second. The first frame measures from the
+		// position taken in Start.
 		velocity = (transform.position - previous).magnitude / Time.deltaTime;
 		previous = transform.position;
 	}
