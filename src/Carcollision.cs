@@ -27,9 +27,9 @@ public class Carcollision : MonoBehaviour
         if (!this.carcrash)
         {
             contacts = collision.contacts;
-            for (int i = 0; i < ((ContactPoint[]) contacts).Length; i++)
+            for (int i = 0; i < contacts.Length; i++)
             {
-                if (((ContactPoint) contacts[i]).otherCollider.tag.Equals("Car"))
+                if (contacts[i].otherCollider.tag.Equals("Car"))
                 {
                     print("crashed....................");
                     wood_collision.isCrashed = true;

@@ -107,13 +107,13 @@ public class Level01 : MonoBehaviour
         this.leveltext = ((Texture) Resources.Load("levels_text"));
         // Layout values are in an 800x480 reference space and scaled to the screen here. They are
         // computed once, so they keep the screen size that was current at Start.
-        this.leveltextRect = new Rect(((float) this.GetWidth(165f)), ((float) this.GetHeight(45f)), ((float) this.GetWidth(450f)), ((float) this.GetHeight(70f)));
-        this.Level1Rect = new Rect(((float) this.GetWidth(39f)), ((float) this.GetHeight(117f)), ((float) this.GetWidth(190f)), ((float) this.GetHeight(190f)));
-        this.Level2Rect = new Rect(((float) this.GetWidth(255f)), ((float) this.GetHeight(117f)), ((float) this.GetWidth(190f)), ((float) this.GetHeight(190f)));
-        this.Level3Rect = new Rect(((float) this.GetWidth(480f)), ((float) this.GetHeight(117f)), ((float) this.GetWidth(190f)), ((float) this.GetHeight(190f)));
-        this.Level4Rect = new Rect(((float) this.GetWidth(40f)), ((float) this.GetHeight(117f)), ((float) this.GetWidth(190f)), ((float) this.GetHeight(190f)));
-        this.Level5Rect = new Rect(((float) this.GetWidth(256f)), ((float) this.GetHeight(117f)), ((float) this.GetWidth(190f)), ((float) this.GetHeight(190f)));
-        this.Level6Rect = new Rect(((float) this.GetWidth(481f)), ((float) this.GetHeight(117f)), ((float) this.GetWidth(190f)), ((float) this.GetHeight(190f)));
+        this.leveltextRect = new Rect(this.GetWidth(165f), this.GetHeight(45f), this.GetWidth(450f), this.GetHeight(70f));
+        this.Level1Rect = new Rect(this.GetWidth(39f), this.GetHeight(117f), this.GetWidth(190f), this.GetHeight(190f));
+        this.Level2Rect = new Rect(this.GetWidth(255f), this.GetHeight(117f), this.GetWidth(190f), this.GetHeight(190f));
+        this.Level3Rect = new Rect(this.GetWidth(480f), this.GetHeight(117f), this.GetWidth(190f), this.GetHeight(190f));
+        this.Level4Rect = new Rect(this.GetWidth(40f), this.GetHeight(117f), this.GetWidth(190f), this.GetHeight(190f));
+        this.Level5Rect = new Rect(this.GetWidth(256f), this.GetHeight(117f), this.GetWidth(190f), this.GetHeight(190f));
+        this.Level6Rect = new Rect(this.GetWidth(481f), this.GetHeight(117f), this.GetWidth(190f), this.GetHeight(190f));
         this.BackButton.normal.background = ((Texture2D) Resources.Load("back_on"));
         this.BackButton.hover.background = ((Texture2D) Resources.Load("back_off"));
         this.BackButton.active.background = ((Texture2D) Resources.Load("back_off"));
@@ -123,7 +123,7 @@ public class Level01 : MonoBehaviour
         this.prevpage.normal.background = ((Texture2D) Resources.Load("left_arrow"));
         this.prevpage.hover.background = ((Texture2D) Resources.Load("left_arrow_pressed"));
         this.prevpage.active.background = ((Texture2D) Resources.Load("left_arrow_pressed"));
-        this.level_Rect = new Rect(((float) 0), ((float) 0), ((float) this.GetWidth(800f)), ((float) this.GetHeight(480f)));
+        this.level_Rect = new Rect(0f, 0f, this.GetWidth(800f), this.GetHeight(480f));
         this.level1txt = ((Texture) Resources.Load("level1"));
         this.level2txt = ((Texture) Resources.Load("level2"));
         this.level3txt = ((Texture) Resources.Load("level3"));
@@ -212,7 +212,7 @@ public class Level01 : MonoBehaviour
         }
         // The lock overlay starts at the button's own corner (GetWidth(0) is 0) and has the same
         // 140x160 size, so it covers the level button.
-        if (flag && GUI.Button(new Rect(((float) (x + this.GetWidth(0f))), ((float) (y + this.GetHeight(0f))), ((float) this.GetWidth(140f)), ((float) this.GetHeight(160f))), string.Empty, this.buttonStyle))
+        if (flag && GUI.Button(new Rect(x + this.GetWidth(0f), y + this.GetHeight(0f), this.GetWidth(140f), this.GetHeight(160f)), string.Empty, this.buttonStyle))
         {
         }
     }
@@ -220,21 +220,21 @@ public class Level01 : MonoBehaviour
     public virtual void firstGui()
     {
         // The background fills the whole 800x480 reference area, which is the full screen.
-        GUI.DrawTexture(new Rect(((float) 0), ((float) 0), ((float) this.GetWidth(800f)), ((float) this.GetHeight(480f))), this.Main_Levels);
+        GUI.DrawTexture(new Rect(0f, 0f, this.GetWidth(800f), this.GetHeight(480f)), this.Main_Levels);
         GUI.DrawTexture(this.leveltextRect, this.leveltext);
-        GUI.DrawTexture(new Rect(((float) this.GetWidth(220f)), ((float) this.GetHeight(390f)), ((float) this.GetWidth(100f)), ((float) this.GetHeight(30f))), this.level1txt);
-        GUI.DrawTexture(new Rect(((float) this.GetWidth(360f)), ((float) this.GetHeight(390f)), ((float) this.GetWidth(100f)), ((float) this.GetHeight(30f))), this.level2txt);
-        GUI.DrawTexture(new Rect(((float) this.GetWidth(500f)), ((float) this.GetHeight(390f)), ((float) this.GetWidth(100f)), ((float) this.GetHeight(30f))), this.level3txt);
+        GUI.DrawTexture(new Rect(this.GetWidth(220f), this.GetHeight(390f), this.GetWidth(100f), this.GetHeight(30f)), this.level1txt);
+        GUI.DrawTexture(new Rect(this.GetWidth(360f), this.GetHeight(390f), this.GetWidth(100f), this.GetHeight(30f)), this.level2txt);
+        GUI.DrawTexture(new Rect(this.GetWidth(500f), this.GetHeight(390f), this.GetWidth(100f), this.GetHeight(30f)), this.level3txt);
         // The button x positions 200/340/480 sit 20 reference units left of the labels at
         // 220/360/500.
-        this.createLevelItem(1, ((float) this.GetWidth(200f)), ((float) this.GetHeight(240f)), ((float) this.GetWidth(140f)), ((float) this.GetHeight(160f)), this.Level1Button);
-        this.createLevelItem(2, ((float) this.GetWidth(340f)), ((float) this.GetHeight(240f)), ((float) this.GetWidth(140f)), ((float) this.GetHeight(160f)), this.Level2Button);
-        this.createLevelItem(3, ((float) this.GetWidth(480f)), ((float) this.GetHeight(240f)), ((float) this.GetWidth(140f)), ((float) this.GetHeight(160f)), this.Level3Button);
-        if (GUI.Button(new Rect(((float) this.GetWidth(20f)), ((float) this.GetHeight(60f)), ((float) this.GetWidth(85f)), ((float) this.GetHeight(45f))), string.Empty, this.BackButton))
+        this.createLevelItem(1, this.GetWidth(200f), this.GetHeight(240f), this.GetWidth(140f), this.GetHeight(160f), this.Level1Button);
+        this.createLevelItem(2, this.GetWidth(340f), this.GetHeight(240f), this.GetWidth(140f), this.GetHeight(160f), this.Level2Button);
+        this.createLevelItem(3, this.GetWidth(480f), this.GetHeight(240f), this.GetWidth(140f), this.GetHeight(160f), this.Level3Button);
+        if (GUI.Button(new Rect(this.GetWidth(20f), this.GetHeight(60f), this.GetWidth(85f), this.GetHeight(45f)), string.Empty, this.BackButton))
         {
             Application.LoadLevel("MainMenu");
         }
-        if (GUI.Button(new Rect(((float) this.GetWidth(650f)), ((float) this.GetHeight(300f)), ((float) this.GetWidth(60f)), ((float) this.GetHeight(70f))), string.Empty, this.nextpage))
+        if (GUI.Button(new Rect(this.GetWidth(650f), this.GetHeight(300f), this.GetWidth(60f), this.GetHeight(70f)), string.Empty, this.nextpage))
         {
             // Takes effect on the next OnGUI pass, so page two is not drawn during this pass.
             this.func1 = false;
@@ -244,19 +244,19 @@ public class Level01 : MonoBehaviour
 
     public virtual void secondGui()
     {
-        GUI.DrawTexture(new Rect(((float) 0), ((float) 0), ((float) this.GetWidth(800f)), ((float) this.GetHeight(480f))), this.Main_Levels);
+        GUI.DrawTexture(new Rect(0f, 0f, this.GetWidth(800f), this.GetHeight(480f)), this.Main_Levels);
         GUI.DrawTexture(this.leveltextRect, this.leveltext);
-        GUI.DrawTexture(new Rect(((float) this.GetWidth(220f)), ((float) this.GetHeight(390f)), ((float) this.GetWidth(100f)), ((float) this.GetHeight(30f))), this.level4txt);
-        GUI.DrawTexture(new Rect(((float) this.GetWidth(360f)), ((float) this.GetHeight(390f)), ((float) this.GetWidth(100f)), ((float) this.GetHeight(30f))), this.level5txt);
-        GUI.DrawTexture(new Rect(((float) this.GetWidth(500f)), ((float) this.GetHeight(390f)), ((float) this.GetWidth(100f)), ((float) this.GetHeight(30f))), this.level6txt);
-        this.createLevelItem(4, ((float) this.GetWidth(200f)), ((float) this.GetHeight(240f)), ((float) this.GetWidth(140f)), ((float) this.GetHeight(160f)), this.Level4Button);
-        this.createLevelItem(5, ((float) this.GetWidth(340f)), ((float) this.GetHeight(240f)), ((float) this.GetWidth(140f)), ((float) this.GetHeight(160f)), this.Level5Button);
-        this.createLevelItem(6, ((float) this.GetWidth(480f)), ((float) this.GetHeight(240f)), ((float) this.GetWidth(140f)), ((float) this.GetHeight(160f)), this.Level6Button);
-        if (GUI.Button(new Rect(((float) this.GetWidth(20f)), ((float) this.GetHeight(60f)), ((float) this.GetWidth(85f)), ((float) this.GetHeight(45f))), string.Empty, this.BackButton))
+        GUI.DrawTexture(new Rect(this.GetWidth(220f), this.GetHeight(390f), this.GetWidth(100f), this.GetHeight(30f)), this.level4txt);
+        GUI.DrawTexture(new Rect(this.GetWidth(360f), this.GetHeight(390f), this.GetWidth(100f), this.GetHeight(30f)), this.level5txt);
+        GUI.DrawTexture(new Rect(this.GetWidth(500f), this.GetHeight(390f), this.GetWidth(100f), this.GetHeight(30f)), this.level6txt);
+        this.createLevelItem(4, this.GetWidth(200f), this.GetHeight(240f), this.GetWidth(140f), this.GetHeight(160f), this.Level4Button);
+        this.createLevelItem(5, this.GetWidth(340f), this.GetHeight(240f), this.GetWidth(140f), this.GetHeight(160f), this.Level5Button);
+        this.createLevelItem(6, this.GetWidth(480f), this.GetHeight(240f), this.GetWidth(140f), this.GetHeight(160f), this.Level6Button);
+        if (GUI.Button(new Rect(this.GetWidth(20f), this.GetHeight(60f), this.GetWidth(85f), this.GetHeight(45f)), string.Empty, this.BackButton))
         {
             Application.LoadLevel("MainMenu");
         }
-        if (GUI.Button(new Rect(((float) this.GetWidth(90f)), ((float) this.GetHeight(300f)), ((float) this.GetWidth(60f)), ((float) this.GetHeight(70f))), string.Empty, this.prevpage))
+        if (GUI.Button(new Rect(this.GetWidth(90f), this.GetHeight(300f), this.GetWidth(60f), this.GetHeight(70f)), string.Empty, this.prevpage))
         {
             // Back to page one. func2 is cleared so only one page flag is set at a time.
             this.func1 = true;

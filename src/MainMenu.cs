@@ -68,7 +68,7 @@ public class MainMenu : MonoBehaviour
     {
         // Sets the skin for the rest of this OnGUI pass.
         GUI.skin = this.buttonskin;
-        GUI.DrawTexture(new Rect(((float) Screen.width * 0f), ((float) Screen.height * 0f), ((float) (Screen.width * 1)), ((float) (Screen.height * 1))), this.MainPage);
+        GUI.DrawTexture(new Rect((Screen.width * 0f), (Screen.height * 0f), (Screen.width * 1), (Screen.height * 1)), this.MainPage);
         // Uses buttonskin custom styles 0 (play), 1, 2 (store links), 5 (mute) and 6 (unmute). The
         // skin needs at least seven custom styles, or indexing throws.
         GUIStyle playStyle = this.buttonskin.customStyles[0];
@@ -113,7 +113,7 @@ public class MainMenu : MonoBehaviour
     /// </summary>
     public virtual void levels()
     {
-        GUI.DrawTexture(new Rect(((float) Screen.width * 0f), ((float) Screen.height * 0f), ((float) (Screen.width * 1)), ((float) (Screen.height * 1))), this.levelMenu);
+        GUI.DrawTexture(new Rect((Screen.width * 0f), (Screen.height * 0f), (Screen.width * 1), (Screen.height * 1)), this.levelMenu);
         // page2 is tested again below, so pressing next also draws page two during this same pass.
         if (this.page1 && !this.page2)
         {
@@ -178,7 +178,7 @@ public class MainMenu : MonoBehaviour
     {
         // Quit and stay sit side by side at 30% and 50% of the screen width over a full-screen
         // backdrop.
-        GUI.DrawTexture(new Rect(((float) Screen.width * 0f), ((float) Screen.height * 0f), ((float) (Screen.width * 1)), ((float) (Screen.height * 1))), this.EscapePage);
+        GUI.DrawTexture(new Rect((Screen.width * 0f), (Screen.height * 0f), (Screen.width * 1), (Screen.height * 1)), this.EscapePage);
         GUIStyle quitStyle = this.EscapeSkin.customStyles[0];
         if (GUI.Button(new Rect((Screen.width * 0.3f), (Screen.height * 0.405f), (Screen.width * 0.2f), (Screen.height * 0.34f)), string.Empty, quitStyle))
         {

@@ -47,9 +47,9 @@ public class Timer1 : MonoBehaviour
     {
         if (!dumperscript.timecheck)
         {
-            this.labels.fontSize = ((int) TimerFormat.getFontSize(22));
+            this.labels.fontSize = TimerFormat.getFontSize(22);
             // The timer is truncated before formatting, so 9.7 seconds shows as 9.
-            GUI.Box(new Rect(((float) 0.42f * Screen.width), ((float) 0.02f * Screen.height), ((float) 200), ((float) 40)), ("Time : " + TimerFormat.FormatTime(((int) this.timer))), this.labels);
+            GUI.Box(new Rect((0.42f * Screen.width), (0.02f * Screen.height), 200f, 40f), ("Time : " + TimerFormat.FormatTime(((int) this.timer))), this.labels);
         }
     }
 }

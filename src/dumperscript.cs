@@ -418,7 +418,7 @@ public class dumperscript : MonoBehaviour
 				}
 			}
 		}
-		((dumpertuchsteering)GetComponent(typeof(dumpertuchsteering))).enabled = true;
+		GetComponent<dumpertuchsteering>().enabled = true;
 		// Only the front wheels are driven. Torque is divided by the gear ratio, e.g. 50 / 2 * 1 =
 		// 25.
 		FrontLeftWheel.motorTorque = EngineTorque / GearRatio[CurrentGear] * simplevaue;
@@ -518,7 +518,7 @@ public class dumperscript : MonoBehaviour
 		showgui();
 		GUI.skin = buttonSkin;
 		// The pause button is not drawn while already paused.
-		if (!isPaused && GUI.Button(new Rect((float)Screen.width * 0.9f, (float)Screen.height * 0.03f, (float)Screen.width * 0.08f, (float)Screen.height * 0.15f), string.Empty, buttonSkin.customStyles[1]))
+		if (!isPaused && GUI.Button(new Rect(Screen.width * 0.9f, Screen.height * 0.03f, Screen.width * 0.08f, Screen.height * 0.15f), string.Empty, buttonSkin.customStyles[1]))
 		{
 			Time.timeScale = 0f;
 			showgui();
@@ -532,17 +532,17 @@ public class dumperscript : MonoBehaviour
 			audio.Pause();
 			displaySter = false;
 			displayspeedo = false;
-			GUI.DrawTexture(new Rect((float)Screen.width * 0f, (float)Screen.height * 0f, Screen.width * 1, Screen.height * 1), bgPause);
-			if (GUI.Button(new Rect((float)Screen.width * 0.25f, (float)Screen.height * 0.44f, (float)Screen.width * 0.15f, (float)Screen.height * 0.28f), string.Empty, buttonSkin.customStyles[3]))
+			GUI.DrawTexture(new Rect(Screen.width * 0f, Screen.height * 0f, Screen.width * 1, Screen.height * 1), bgPause);
+			if (GUI.Button(new Rect(Screen.width * 0.25f, Screen.height * 0.44f, Screen.width * 0.15f, Screen.height * 0.28f), string.Empty, buttonSkin.customStyles[3]))
 			{
 				Application.LoadLevel("MainMenu");
 			}
-			if (GUI.Button(new Rect((float)Screen.width * 0.6f, (float)Screen.height * 0.44f, (float)Screen.width * 0.15f, (float)Screen.height * 0.28f), string.Empty, buttonSkin.customStyles[4]))
+			if (GUI.Button(new Rect(Screen.width * 0.6f, Screen.height * 0.44f, Screen.width * 0.15f, Screen.height * 0.28f), string.Empty, buttonSkin.customStyles[4]))
 			{
 				Time.timeScale = 1f;
 				Application.LoadLevel(Application.loadedLevelName);
 			}
-			if (GUI.Button(new Rect((float)Screen.width * 0.4f, (float)Screen.height * 0.4f, (float)Screen.width * 0.2f, (float)Screen.height * 0.32f), string.Empty, buttonSkin.customStyles[5]))
+			if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.4f, Screen.width * 0.2f, Screen.height * 0.32f), string.Empty, buttonSkin.customStyles[5]))
 			{
 				Time.timeScale = 1f;
 				isPaused = false;
@@ -563,16 +563,16 @@ public class dumperscript : MonoBehaviour
 			PlayerPrefs.SetInt(Application.loadedLevelName, 2);
 			PlayerPrefs.SetInt(RuntimeServices.op_Addition("LockedLevel", Application.loadedLevel + 1), Application.loadedLevel + 1);
 			PlayerPrefs.Save();
-			GUI.DrawTexture(new Rect((float)Screen.width * 0f, (float)Screen.height * 0f, Screen.width * 1, Screen.height * 1), complete);
-			if (GUI.Button(new Rect((float)Screen.width * 0.25f, (float)Screen.height * 0.44f, (float)Screen.width * 0.15f, (float)Screen.height * 0.28f), string.Empty, buttonSkin.customStyles[6]))
+			GUI.DrawTexture(new Rect(Screen.width * 0f, Screen.height * 0f, Screen.width * 1, Screen.height * 1), complete);
+			if (GUI.Button(new Rect(Screen.width * 0.25f, Screen.height * 0.44f, Screen.width * 0.15f, Screen.height * 0.28f), string.Empty, buttonSkin.customStyles[6]))
 			{
 				Application.LoadLevel("MainMenu");
 			}
-			if (GUI.Button(new Rect((float)Screen.width * 0.6f, (float)Screen.height * 0.44f, (float)Screen.width * 0.15f, (float)Screen.height * 0.28f), string.Empty, buttonSkin.customStyles[7]))
+			if (GUI.Button(new Rect(Screen.width * 0.6f, Screen.height * 0.44f, Screen.width * 0.15f, Screen.height * 0.28f), string.Empty, buttonSkin.customStyles[7]))
 			{
 				Application.LoadLevel(Application.loadedLevelName);
 			}
-			if (GUI.Button(new Rect((float)Screen.width * 0.4f, (float)Screen.height * 0.4f, (float)Screen.width * 0.2f, (float)Screen.height * 0.32f), string.Empty, buttonSkin.customStyles[8]))
+			if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.4f, Screen.width * 0.2f, Screen.height * 0.32f), string.Empty, buttonSkin.customStyles[8]))
 			{
 				Application.LoadLevel(Application.loadedLevel + 1);
 			}

@@ -58,10 +58,10 @@ public class dumpertuchsteering : MonoBehaviour
 		wheelBeingHeld = false;
 		// The wheel is a square 20% of the screen width, placed near the bottom-left in GUI
 		// coordinates.
-		wheelPosition = new Rect((float)w * 0.02f, (float)h - (float)w * 0.27f, (float)w * 0.2f, (float)w * 0.2f);
+		wheelPosition = new Rect(w * 0.02f, h - w * 0.27f, w * 0.2f, w * 0.2f);
 		// The centre is converted back to touch coordinates (y up) so it can be compared with
 		// touch positions.
-		wheelCenter = new Vector2(wheelPosition.x + wheelPosition.width * 0.5f, (float)Screen.height - wheelPosition.y - wheelPosition.height * 0.5f);
+		wheelCenter = new Vector2(wheelPosition.x + wheelPosition.width * 0.5f, Screen.height - wheelPosition.y - wheelPosition.height * 0.5f);
 		wheelAngle = 0f;
 	}
 
@@ -119,7 +119,7 @@ public class dumpertuchsteering : MonoBehaviour
 			Touch[] touches = Input.touches;
 			for (int length = touches.Length; j < length; j++)
 			{
-				if (touches[j].phase == TouchPhase.Began && wheelPosition.Contains(new Vector2(touches[j].position.x, (float)Screen.height - touches[j].position.y)))
+				if (touches[j].phase == TouchPhase.Began && wheelPosition.Contains(new Vector2(touches[j].position.x, Screen.height - touches[j].position.y)))
 				{
 					wheelBeingHeld = true;
 					wheelTempAngle = Vector2.Angle(Vector2.up, touches[j].position - wheelCenter);

@@ -67,12 +67,12 @@ public class wood_collision : MonoBehaviour
 	public virtual void showgui()
 	{
 		dumperscript.displayspeedo = false;
-		GUI.DrawTexture(new Rect((float)Screen.width * 0f, (float)Screen.height * 0f, Screen.width * 1, Screen.height * 1), FailMenu);
-		if (GUI.Button(new Rect((float)Screen.width * 0.34f, (float)Screen.height * 0.44f, (float)Screen.width * 0.15f, (float)Screen.height * 0.26f), string.Empty, FailGui.customStyles[0]))
+		GUI.DrawTexture(new Rect(Screen.width * 0f, Screen.height * 0f, Screen.width * 1, Screen.height * 1), FailMenu);
+		if (GUI.Button(new Rect(Screen.width * 0.34f, Screen.height * 0.44f, Screen.width * 0.15f, Screen.height * 0.26f), string.Empty, FailGui.customStyles[0]))
 		{
 			Application.LoadLevel("MainMenu");
 		}
-		if (GUI.Button(new Rect((float)Screen.width * 0.49f, (float)Screen.height * 0.44f, (float)Screen.width * 0.15f, (float)Screen.height * 0.26f), string.Empty, FailGui.customStyles[1]))
+		if (GUI.Button(new Rect(Screen.width * 0.49f, Screen.height * 0.44f, Screen.width * 0.15f, Screen.height * 0.26f), string.Empty, FailGui.customStyles[1]))
 		{
 			Application.LoadLevel(Application.loadedLevelName);
 		}
