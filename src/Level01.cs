@@ -187,7 +187,6 @@ public class Level01 : MonoBehaviour
     /// </summary>
     public virtual void createLevelItem(int level, float x, float y, float w, float h, GUIStyle lvltextur)
     {
-        int num = PlayerPrefs.GetInt(("level" + level));
         bool flag = default(bool);
         if (PlayerPrefs.GetInt(("LockedLevel" + level)) == 0)
         {
@@ -198,8 +197,6 @@ public class Level01 : MonoBehaviour
             flag = false;
         }
         Rect rect = new Rect(x, y, w, h);
-        int num2 = ((int) rect.width);
-        int num3 = ((int) rect.height);
         // GUI.Button is evaluated first, so a locked level's button is still drawn and still takes
         // the click. The click is simply ignored.
         if (GUI.Button(rect, string.Empty, lvltextur) && !flag)

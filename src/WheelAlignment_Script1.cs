@@ -13,7 +13,6 @@ public class WheelAlignment_Script1 : MonoBehaviour
     public virtual void Update()
     {
         RaycastHit raycastHit;
-        raycastHit = default(RaycastHit);
         Vector3 center = CorrespondingCollider.transform.TransformPoint(CorrespondingCollider.center);
         // Casts down the suspension travel plus the radius. On a hit, the wheel sits one radius
         // above the ground; otherwise it hangs at full extension.
@@ -31,7 +30,6 @@ public class WheelAlignment_Script1 : MonoBehaviour
         // rpm is 600 degrees per second.
         RotationValue += ((CorrespondingCollider.rpm * 6) * Time.deltaTime);
         WheelHit outWheelHit;
-        outWheelHit = default(WheelHit);
         CorrespondingCollider.GetGroundHit(out outWheelHit);
         // Above 2 sideways slip, one SlipPrefab instance is spawned every frame at the contact
         // point. Nothing here parents or removes those instances.

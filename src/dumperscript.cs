@@ -76,23 +76,19 @@ public class dumperTouchTracker
 
 	public virtual void Begin(Touch touch)
 	{
-		bool trueValue = true;
-		float x = touch.position.x;
-		float screenHeight = Screen.height;
-		Vector2 position = touch.position;
 		// Touch y grows upward but GUI rects grow downward, so y is flipped before testing the
 		// button rects.
-		Vector2 guiPoint = new Vector2(x, screenHeight - position.y);
+		Vector2 guiPoint = new Vector2(touch.position.x, Screen.height - touch.position.y);
 		// The accelerate button's direction follows the toggle: isParkingGear true sets
 		// moveForward (drive -1), and false sets moveBackward (drive 1).
 		if (dumperscript.btnForwardRect.Contains(guiPoint))
 		{
 			dumperscript.ForwardButtonPressed = true;
-			if (dumperscript.isParkingGear == trueValue && dumperscript.ForwardButtonPressed == trueValue)
+			if (dumperscript.isParkingGear && dumperscript.ForwardButtonPressed)
 			{
 				moveForward = true;
 			}
-			else if (!dumperscript.isParkingGear && dumperscript.ForwardButtonPressed == trueValue)
+			else if (!dumperscript.isParkingGear && dumperscript.ForwardButtonPressed)
 			{
 				moveBackward = true;
 			}
@@ -112,19 +108,14 @@ public class dumperTouchTracker
 
 	public virtual void Update(Touch touch)
 	{
-		bool trueValue = true;
 		this.touch = touch;
-		float x = touch.position.x;
-		float screenHeight = Screen.height;
-		Vector2 position = touch.position;
-		Vector2 guiPoint = new Vector2(x, screenHeight - position.y);
 		isDirty = true;
 		// If the toggle changed while the button is held, the flags swap and brakevaue becomes 17.
 		// The moveBackward or moveForward block below then runs in the same call with the new
 		// direction.
 		if (moveForward)
 		{
-			if (dumperscript.isParkingGear == trueValue)
+			if (dumperscript.isParkingGear)
 			{
 				dumperscript.simplevaue = -1;
 			}
@@ -153,9 +144,8 @@ public class dumperTouchTracker
 			}
 		}
 		// brake is static, so a brake press from any finger's tracker applies here.
-		if (brake == trueValue)
+		if (brake)
 		{
-			dumperscript.brakevaue = 20;
 			dumperscript.brakevaue = 20;
 		}
 	}
@@ -187,7 +177,6 @@ public class dumperTouchTracker
 		{
 			brake = false;
 			dumperscript.BrakeButtonPressed = false;
-			dumperscript.brakevaue = 0f;
 			dumperscript.brakevaue = 0f;
 		}
 		Vector2 delta = touch.position - firstTouch.position;
@@ -514,7 +503,6 @@ public class dumperscript : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool trueValue = true;
 		showgui();
 		GUI.skin = buttonSkin;
 		// The pause button is not drawn while already paused.
@@ -526,7 +514,7 @@ public class dumperscript : MonoBehaviour
 		}
 		// The pause screen is redrawn on every OnGUI call. Its buttons go to the menu, restart, or
 		// resume, and restart and resume both restore timeScale.
-		if (isPaused == trueValue)
+		if (isPaused)
 		{
 			timecheck = true;
 			audio.Pause();
@@ -561,7 +549,7 @@ public class dumperscript : MonoBehaviour
 			// These saves repeat on every OnGUI call while LevelCheck is set. For scene index 3
 			// this stores key "LockedLevel4" = 4.
 			PlayerPrefs.SetInt(Application.loadedLevelName, 2);
-			PlayerPrefs.SetInt(RuntimeServices.op_Addition("LockedLevel", Application.loadedLevel + 1), Application.loadedLevel + 1);
+			PlayerPrefs.SetInt("LockedLevel" + (Application.loadedLevel + 1), Application.loadedLevel + 1);
 			PlayerPrefs.Save();
 			GUI.DrawTexture(new Rect(Screen.width * 0f, Screen.height * 0f, Screen.width * 1, Screen.height * 1), complete);
 			if (GUI.Button(new Rect(Screen.width * 0.25f, Screen.height * 0.44f, Screen.width * 0.15f, Screen.height * 0.28f), string.Empty, buttonSkin.customStyles[6]))

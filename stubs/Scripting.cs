@@ -13,8 +13,6 @@ namespace Boo.Lang.Runtime
             if (value == null || toType.IsInstanceOfType(value)) return value;
             return Convert.ChangeType(value, toType);
         }
-
-        public static string op_Addition(string lhs, object rhs) => lhs + rhs;
     }
 }
 
