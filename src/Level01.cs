@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityScript.Lang;
 
 /// <summary>
-/// Two-page level picker. Levels 1-3 are on the first page and 4-6 on the second. func1 and func2
+/// Two-page level picker. Levels 1-3 are on the first page and 4-6 on the second. page1 and page2
 /// choose the page, and the constructor starts on page one.
 /// </summary>
 [Serializable]
@@ -63,12 +63,12 @@ public class Level01 : MonoBehaviour
     public Rect Level6Rect;
 
     /// <summary>
-    /// OnGUI checks func1 before func2, so if both were true page one would be drawn. If both were
+    /// OnGUI checks page1 before page2, so if both were true page one would be drawn. If both were
     /// false, nothing would be drawn.
     /// </summary>
-    private bool func1;
+    private bool page1;
 
-    private bool func2;
+    private bool page2;
 
     public GUIStyle buttonStyle;
 
@@ -76,7 +76,7 @@ public class Level01 : MonoBehaviour
 
     public Level01()
     {
-        this.func1 = true;
+        this.page1 = true;
         this.guioption = true;
     }
 
@@ -147,13 +147,13 @@ public class Level01 : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        if (this.func1)
+        if (this.page1)
         {
             this.firstGui();
         }
         else
         {
-            if (this.func2)
+            if (this.page2)
             {
                 this.secondGui();
             }
@@ -167,8 +167,8 @@ public class Level01 : MonoBehaviour
     /// </summary>
     public virtual int GetHeight(float value)
     {
-        float num = ((value * 100f) / 480f);
-        return UnityBuiltins.parseInt(((Screen.height * num) / 100f));
+        float percent = ((value * 100f) / 480f);
+        return UnityBuiltins.parseInt(((Screen.height * percent) / 100f));
     }
 
     /// <summary>
@@ -177,8 +177,8 @@ public class Level01 : MonoBehaviour
     /// </summary>
     public virtual int GetWidth(float value)
     {
-        float num = ((value * 100f) / 800f);
-        return UnityBuiltins.parseInt(((Screen.width * num) / 100f));
+        float percent = ((value * 100f) / 800f);
+        return UnityBuiltins.parseInt(((Screen.width * percent) / 100f));
     }
 
     /// <summary>
@@ -187,19 +187,19 @@ public class Level01 : MonoBehaviour
     /// </summary>
     public virtual void createLevelItem(int level, float x, float y, float w, float h, GUIStyle lvltextur)
     {
-        bool flag = default(bool);
+        bool isLocked;
         if (PlayerPrefs.GetInt(("LockedLevel" + level)) == 0)
         {
-            flag = true;
+            isLocked = true;
         }
         else
         {
-            flag = false;
+            isLocked = false;
         }
         Rect rect = new Rect(x, y, w, h);
         // GUI.Button is evaluated first, so a locked level's button is still drawn and still takes
         // the click. The click is simply ignored.
-        if (GUI.Button(rect, string.Empty, lvltextur) && !flag)
+        if (GUI.Button(rect, string.Empty, lvltextur) && !isLocked)
         {
             // timeScale is global and survives scene loads. It is set back to 1 here in case an
             // earlier scene left it changed.
@@ -209,7 +209,7 @@ public class Level01 : MonoBehaviour
         }
         // The lock overlay starts at the button's own corner (GetWidth(0) is 0) and has the same
         // 140x160 size, so it covers the level button.
-        if (flag && GUI.Button(new Rect(x + this.GetWidth(0f), y + this.GetHeight(0f), this.GetWidth(140f), this.GetHeight(160f)), string.Empty, this.buttonStyle))
+        if (isLocked && GUI.Button(new Rect(x + this.GetWidth(0f), y + this.GetHeight(0f), this.GetWidth(140f), this.GetHeight(160f)), string.Empty, this.buttonStyle))
         {
         }
     }
@@ -234,8 +234,8 @@ public class Level01 : MonoBehaviour
         if (GUI.Button(new Rect(this.GetWidth(650f), this.GetHeight(300f), this.GetWidth(60f), this.GetHeight(70f)), string.Empty, this.nextpage))
         {
             // Takes effect on the next OnGUI pass, so page two is not drawn during this pass.
-            this.func1 = false;
-            this.func2 = true;
+            this.page1 = false;
+            this.page2 = true;
         }
     }
 
@@ -255,9 +255,9 @@ public class Level01 : MonoBehaviour
         }
         if (GUI.Button(new Rect(this.GetWidth(90f), this.GetHeight(300f), this.GetWidth(60f), this.GetHeight(70f)), string.Empty, this.prevpage))
         {
-            // Back to page one. func2 is cleared so only one page flag is set at a time.
-            this.func1 = true;
-            this.func2 = false;
+            // Back to page one. page2 is cleared so only one page flag is set at a time.
+            this.page1 = true;
+            this.page2 = false;
         }
     }
 }

@@ -387,8 +387,8 @@ public class live_manue : MonoBehaviour {
 	/// </summary>
 	public virtual int GetHeight (float value)
 	{
-		float m = ((value*100)/480);
-		return (int)((Screen.height*m)/100);
+		float percent = ((value*100)/480);
+		return (int)((Screen.height*percent)/100);
 	}
 	
 	
@@ -399,8 +399,8 @@ public class live_manue : MonoBehaviour {
 	/// </summary>
 	public virtual int GetWidth (float value)
 	{
-		float m= ((value*100)/800);
-		return (int)((Screen.width*m)/100);
+		float percent = ((value*100)/800);
+		return (int)((Screen.width*percent)/100);
 	}
 	
 	
