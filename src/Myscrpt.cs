@@ -5,10 +5,6 @@ using UnityEngine;
 public class Myscrpt : MonoBehaviour
 {
 
-	public Myscrpt()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

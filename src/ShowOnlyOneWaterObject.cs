@@ -15,10 +15,6 @@ public class ShowOnlyOneWaterObject : MonoBehaviour
 
 	public bool near;
 
-	public ShowOnlyOneWaterObject()
-	{
-	}
-
 	/// <summary>
 	/// Syncs the renderers before the first frame.
 	/// </summary>

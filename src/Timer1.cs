@@ -19,10 +19,6 @@ public class Timer1 : MonoBehaviour
         this.timer = 10f;
     }
 
-    static Timer1()
-    {
-    }
-
     public virtual void Start()
     {
         // timeout1 is static and survives scene loads, so it is cleared for each new timer.

@@ -70,10 +70,6 @@ public class dumperTouchTracker
 		Update(firstTouch);
 	}
 
-	static dumperTouchTracker()
-	{
-	}
-
 	public virtual void Begin(Touch touch)
 	{
 		// Touch y grows upward but GUI rects grow downward, so y is flipped before testing the

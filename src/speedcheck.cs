@@ -9,10 +9,6 @@ public class speedcheck : MonoBehaviour
 
 	public float velocity;
 
-	public speedcheck()
-	{
-	}
-
 	public virtual void Start()
 	{
 		previous = transform.position;

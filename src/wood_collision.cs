@@ -15,14 +15,6 @@ public class wood_collision : MonoBehaviour
 
 	public GUISkin FailGui;
 
-	public wood_collision()
-	{
-	}
-
-	static wood_collision()
-	{
-	}
-
 	public virtual void Start()
 	{
 		isCrashed = false;
